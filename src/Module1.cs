@@ -1,0 +1,1355 @@
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using vc_attributes;
+using b;
+using a;
+
+internal partial class Module1
+{
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int ap;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static double at;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType au;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Progress.State aw;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static double ay;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType az;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType bb;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool bd;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe bf;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe bj;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType bl;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe bm;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Progress.State bn;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int bp;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Progress.State bt;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Progress.State bx;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __exit_list_size_app_domain;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType cc;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType cd;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType cf;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe ch;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe ck;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType cl;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe cm;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void* co;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int cp;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType cs;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ct;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType cv;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe cx;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe da;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType db;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe dc;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType dg;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType dh;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType dj;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe dl;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe dp;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType dq;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe dr;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static k dw;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static _s__RTTICompleteObjectLocator dy;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.l ea;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType eb;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static _s__RTTIClassHierarchyDescriptor ec;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ed;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ef;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe eh;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe ek;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType em;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe en;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static m ep;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static _s__RTTIBaseClassDescriptor2 eu;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static __type_info_node __type_info_root_node;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ew;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ex;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ez;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe fb;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe fe;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType ff;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe fg;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static double fk;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static double fm;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType fo;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType fq;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType fs;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType fu;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe fw;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe fy;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe ga;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool ge;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int gf;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool gg;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.y gh;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.z gi;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.aa gj;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.ab gk;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int gl;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int gm;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int gn;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.ad ActivationCode;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.ae CrossNumber;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static a.af MainNumber;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static DATA data;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static double gr;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static double gt;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType gv;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType gx;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType gz;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static AccessType hb;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe hd;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe hf;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static YesNoMaybe hh;
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int hj;
+
+    [DllImport("MSVCR90.dll",CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    public static extern void _unlock(int _File);
+    [DllImport("MSVCR90.dll",CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    public static extern void _lock(int _File);
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void ReleaseActCtx(void* p0);
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int DeactivateActCtx(uint p0,uint p1);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int clock();
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ActivateActCtx(void* p0,uint*p1);
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* CreateActCtxW(tagACTCTXW* p0);
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HINSTANCE__*  GetModuleHandleW(char* p0);
+    [DllImport("msvcm90.dll",EntryPoint="?ThrowModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVString@System@@P$AAVException@3@@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void ml(string p0,System.Exception p1);
+    [DllImport("msvcm90.dll",EntryPoint="?ThrowModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVString@System@@@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void ml(string p0);
+    [DllImport("msvcm90.dll",EntryPoint="?DoDllLanguageSupportValidation@<CrtImplementationDetails>@@YAXXZ",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void mm();
+    [DllImport("msvcm90.dll",EntryPoint="?ThrowNestedModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVException@System@@0@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void mn(System.Exception p0,System.Exception p1);
+    [DllImport("msvcm90.dll",EntryPoint="?RegisterModuleUninitializer@<CrtImplementationDetails>@@YAXP$AAVEventHandler@System@@@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void mo(System.EventHandler p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * _encode_pointer(void*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * _decode_pointer(void*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * _encoded_null();
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * __AdjustPointer(void*p0,PMD*p1);
+    [DllImport("MSVCR90.dll",EntryPoint="?_inconsistency@@YAXXZ",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void _inconsistency();
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int _IsExceptionObjectToBeDestroyed(void*p0);
+    [DllImport("MSVCR90.dll",EntryPoint="?terminate@@YAXXZ",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void terminate();
+    [DllImport("MSVCR90.dll",EntryPoint="?_ValidateRead@@YAHPBXI@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int _ValidateRead(void*p0,uint p1);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe _tiddata* _getptd();
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe FrameInfo*  _CreateFrameInfo(FrameInfo*p0,void*p1);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int strcmp(sbyte*p0,sbyte*p1);
+    [DllImport("MSVCR90.dll",EntryPoint="?_ValidateWrite@@YAHPAXI@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int _ValidateWrite(void*p0,uint p1);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void _FindAndUnlinkFrame(FrameInfo*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * memmove(void*p0,void*p1,uint p2);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS*p0);
+    [DllImport("MSVCR90.dll",EntryPoint="??3@YAXPAX@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void delete(void*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int strcpy_s(sbyte*p0,uint p1,sbyte*p2);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * __unDNameHelper(sbyte*p0,sbyte*p1,int p2,ushort p3);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint strlen(sbyte*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * malloc(uint p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void free(void*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void _invoke_watson(char*p0,char*p1,char*p2,uint p3,uint p4);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int abs(int p0);
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int QueryPerformanceFrequency(_LARGE_INTEGER*p0);
+    [DllImport("KERNEL32.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int QueryPerformanceCounter(_LARGE_INTEGER*p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe long _atoi64(sbyte*p0);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4Close(SENSE4_CONTEXT*p0);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4Execute(SENSE4_CONTEXT*p0,sbyte*p1,void*p2,uint p3,void*p4,uint p5,uint*p6);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4VerifyPin(SENSE4_CONTEXT*p0,byte*p1,uint p2,uint p3);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4ChangeDir(SENSE4_CONTEXT*p0,sbyte*p1);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4Control(SENSE4_CONTEXT*p0,uint p1,void*p2,uint p3,void*p4,uint p5,uint*p6);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4Open(SENSE4_CONTEXT*p0);
+    [DllImport("sense4.dll",SetLastError=true,CallingConvention=CallingConvention.StdCall)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint S4Enum(SENSE4_CONTEXT*p0,uint*p1);
+    [DllImport("MSVCR90.dll",EntryPoint="??2@YAPAXI@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void * @new(uint p0);
+    [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern double exp(double p0);
+    internal static void hk()
+    {
+        bf = YesNoMaybe.Yes;
+    }
+    internal static void hl()
+    {
+        bm = YesNoMaybe.No;
+    }
+    internal static void hm()
+    {
+        bj = YesNoMaybe.Maybe;
+    }
+    internal static void hn()
+    {
+        az = AccessType.NoAccess;
+    }
+    internal static void ho()
+    {
+        bl = AccessType.Read;
+    }
+    internal static void hp()
+    {
+        au = AccessType.Write;
+    }
+    internal static void hq()
+    {
+        bb = AccessType.ReadWrite;
+    }
+    internal static void hr()
+    {
+        at = double.PositiveInfinity;
+    }
+    internal static void hs()
+    {
+        ay = at;
+    }
+    internal static void ht()
+    {
+        bp = 0;
+    }
+    internal static void hu()
+    {
+        ap = 0;
+    }
+    internal static void hv()
+    {
+        bd = false;
+    }
+    internal static void hw()
+    {
+        bt = Progress.State.Uninitialized;
+    }
+    internal static void hx()
+    {
+        bn = Progress.State.Uninitialized;
+    }
+    internal static void hy()
+    {
+        bx = Progress.State.Uninitialized;
+    }
+    internal static void hz()
+    {
+        aw = Progress.State.Uninitialized;
+    }
+    /// <summary>
+    /// Layout is a handle at +0 (-1 means none), a cookie at +4 and a message slot at +8. The slot
+    /// gets a GC handle so later failures can store their text.
+    /// </summary>
+    internal static unsafe ActivationContext * ia(ActivationContext *context)
+    {
+        *((int*)context) = -1;
+        *((int*)((byte*)context + 4)) = 0;
+        it((f*)((byte*)context + 8));
+        return context;
+    }
+    internal static unsafe void id(ActivationContext *context)
+    {
+        uint handle = ((uint)(*((int*)context)));
+        if (handle != uint.MaxValue) {
+            ActivateActCtx((void*)handle , ((uint*)((byte*)context + 4)));
+        }
+    }
+    internal static unsafe void ie(ActivationContext *context)
+    {
+        // Deactivation only happens for a created context with a non-zero cookie. The cookie is
+        // cleared first so that a repeat call does nothing.
+        if (*((int*)context) != (-1)) {
+            uint cookie = ((uint)(*((int*)((byte*)context + 4))));
+            if (cookie != 0) {
+                uint activeCookie = cookie;
+                *((int*)((byte*)context + 4)) = 0;
+                if (DeactivateActCtx(0u , activeCookie) == 0) {
+                    f* message = (f*)((byte*)context + 8);
+                    iv(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
+                    ml(iw(message));
+                }
+            }
+        }
+    }
+    internal static unsafe void ig(ActivationContext *context)
+    {
+        // Deactivates before releasing and then resets the handle to -1, so a second call is a
+        // no-op.
+        if (*((int*)context) != (-1)) {
+            ie(context);
+            ReleaseActCtx((void*)(*((int*)context)));
+            *((int*)context) = -1;
+        }
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void ij(LanguageSupport *support)
+    {
+        iv((f*)(support) , "The C++ module failed to load during registration for the unload events.\n");
+        mo(new System.EventHandler(im));
+    }
+    internal static void il()
+    {
+        _app_exit_callback();
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    internal static void im(object source,System.EventArgs arguments)
+    {
+        // The Interlocked exchange on ap lets only the first unload event run the exit callbacks,
+        // even if several events fire.
+        if (bp != 0 && System.Threading.Interlocked.Exchange(ref ap , 1) == 0) {
+            _app_exit_callback();
+        }
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    internal static unsafe void io(LanguageSupport *support , System.Exception innerException)
+    {
+        try {
+            il();
+        }
+        catch (System.Exception exception) {
+            mn(innerException , exception);
+        }
+        catch {
+            mn(innerException , null);
+        }
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void ip(LanguageSupport *support)
+    {
+        try {
+            iv((f*)(support) , "The C++ module failed to load.\n");
+            ik(support);
+        }
+        catch (System.Exception exception) {
+            io(support , exception);
+            ml(iw((f*)(support)) , exception);
+        }
+        catch {
+            io(support , null);
+            ml(iw((f*)(support)) , (System.Exception)null);
+        }
+    }
+    internal static unsafe LanguageSupport * iq(LanguageSupport *support)
+    {
+        it((f*)(support));
+        return support;
+    }
+    internal static unsafe void ir(LanguageSupport *support)
+    {
+        iu((f*)(support));
+    }
+    /// <summary>
+    /// Allocates a GC handle with no target. iv later points it at a message, and iu frees it.
+    /// </summary>
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe f * it(f *slot)
+    {
+        System.IntPtr handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
+        *((int*)slot) = handle.ToInt32();
+        return slot;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void iu(f*slot)
+    {
+        System.IntPtr pointer = new System.IntPtr(*((int*)slot));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Free();
+        *((int*)slot) = 0;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe f * iv(f*slot,string text)
+    {
+        System.IntPtr pointer = new System.IntPtr(*((int*)slot));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Target = text;
+        return slot;
+    }
+    internal static unsafe string iw(f*slot)
+    {
+        System.IntPtr pointer = new System.IntPtr(*((int*)slot));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        return ((string)handle.Target);
+    }
+    internal static void ix()
+    {
+        ch = YesNoMaybe.Yes;
+    }
+    internal static void iy()
+    {
+        cm = YesNoMaybe.No;
+    }
+    internal static void iz()
+    {
+        ck = YesNoMaybe.Maybe;
+    }
+    internal static void ja()
+    {
+        cd = AccessType.NoAccess;
+    }
+    internal static void jb()
+    {
+        cl = AccessType.Read;
+    }
+    internal static void jc()
+    {
+        cc = AccessType.Write;
+    }
+    internal static void jd()
+    {
+        cf = AccessType.ReadWrite;
+    }
+    internal static unsafe int _atexit_m(delegate*<void> _Function) {
+        int result = _atexit_m_appdomain(_Function);
+        return result;
+    }
+    internal static unsafe int atexit(delegate*<void> _Function) {
+        int result = _atexit_m_appdomain(_Function);
+        return result;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe System.ValueType je() {
+        if (co != null) {
+            System.IntPtr pointer = new System.IntPtr(co);
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+        }
+        return null;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void jf(object value) {
+        co = null;
+        jg(value);
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool jj() {
+        return jh() != null;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void jk() {
+        // Creates the lock object on first use and resets the count. Each call then adds one
+        // reference, which jl/jr release.
+        if (!jj()) {
+            object lockObject = new object();
+            co = null;
+            jg(lockObject);
+            cp = 0;
+        }
+        cp = cp + 1;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void jl() {
+        cp = cp - 1;
+        // The lock object is dropped when the last reference is released.
+        if (cp == 0) {
+            ji();
+        }
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void jm() {
+        System.Threading.Monitor.Enter(jh());
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void jn() {
+        System.Threading.Monitor.Exit(jh());
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool jo() {
+        bool entered = false;
+        if (jj()) {
+            System.Threading.Monitor.Enter(jh());
+            entered = true;
+        }
+        return entered;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool jp() {
+        bool exited = false;
+        if (jj()) {
+            System.Threading.Monitor.Exit(jh());
+            exited = true;
+        }
+        return exited;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool jq() {
+        jk();
+        return jj();
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void jr() {
+        cp = cp - 1;
+        if (cp == 0) {
+            ji();
+        }
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe int _initatexit_app_domain() {
+        if (jq()) {
+            // 128 bytes hold 32 four-byte entries, matching __exit_list_size_app_domain. The table
+            // starts empty, with begin equal to end.
+            System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32u;
+            _atexit_m_appdomain(&__clean_type_info_names);
+        }
+        return 1;
+    }
+    internal static void js()
+    {
+        cx = YesNoMaybe.Yes;
+    }
+    internal static void jt()
+    {
+        dc = YesNoMaybe.No;
+    }
+    internal static void ju()
+    {
+        da = YesNoMaybe.Maybe;
+    }
+    internal static void jv()
+    {
+        ct = AccessType.NoAccess;
+    }
+    internal static void jw()
+    {
+        db = AccessType.Read;
+    }
+    internal static void jx()
+    {
+        cs = AccessType.Write;
+    }
+    internal static void jy()
+    {
+        cv = AccessType.ReadWrite;
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static System.ModuleHandle jz() {
+        return (typeof(ThisModule).Module.ModuleHandle);
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe delegate*<void*> ka(delegate*<void*> methodToken) {
+        System.ModuleHandle module = jz();
+        System.RuntimeMethodHandle method = module.ResolveMethodHandle((int)(void*)methodToken);
+        System.IntPtr pointer = method.GetFunctionPointer();
+        return (delegate*<void*>)pointer.ToPointer();
+    }
+    internal static void kb()
+    {
+        dl = YesNoMaybe.Yes;
+    }
+    internal static void kc()
+    {
+        dr = YesNoMaybe.No;
+    }
+    internal static void kd()
+    {
+        dp = YesNoMaybe.Maybe;
+    }
+    internal static void ke()
+    {
+        dh = AccessType.NoAccess;
+    }
+    internal static void kf()
+    {
+        dq = AccessType.Read;
+    }
+    internal static void kg()
+    {
+        dg = AccessType.Write;
+    }
+    internal static void kh()
+    {
+        dj = AccessType.ReadWrite;
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    internal static unsafe int ___CxxRegisterExceptionObject(void*ppExcept,void*pStorage) {
+        if (ppExcept != null && *((int*)ppExcept) != 0) {
+            EHExceptionRecord* record = (EHExceptionRecord*)(*((int*)ppExcept));
+            // Checks that the code and parameter count match a C++ exception record before fields
+            // at +20 and +28 are trusted.
+            if (*((int*)record) == unchecked((int)0xE06D7363) && *((int*)((byte*)record + 16)) == 3) {
+                if (*((int*)((byte*)record + 20)) == 26820608 || *((int*)((byte*)record + 28)) == 0) {
+                    if (*((int*)((byte*)record + 28)) == 0) {
+                        record = (EHExceptionRecord*)(*((int*)((byte*)_getptd() + 136)));
+                    }
+                }
+            }
+            _CreateFrameInfo((FrameInfo*)pStorage , (void*)(*((int*)((byte*)record + 24))));
+            *((int*)((byte*)pStorage + 8)) = *((int*)((byte*)_getptd() + 136));
+            *((int*)((byte*)pStorage + 8 + 4)) = *((int*)((byte*)_getptd() + 140));
+            *((int*)((byte*)_getptd() + 136)) = (int)record;
+        }
+        else {
+            *((int*)((byte*)pStorage + 8)) = (-1);
+            *((int*)((byte*)pStorage + 8 + 4)) = (-1);
+        }
+        // The per-thread throw counter is decremented but clamped at zero, so an unmatched call
+        // cannot leave it negative.
+        int* processingThrow = (int*)((byte*)_getptd() + 144);
+        *processingThrow = *processingThrow - 1;
+        if (*((int*)((byte*)_getptd() + 144)) < 0) {
+            *((int*)((byte*)_getptd() + 144)) = 0;
+        }
+        return 1;
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    internal static unsafe int ___CxxDetectRethrow(void*ppExcept) {
+        if (ppExcept == null) {
+            return 0;
+        }
+        EHExceptionRecord* record = (EHExceptionRecord*)(*((int*)ppExcept));
+        if (*((int*)record) == unchecked((int)0xE06D7363) && *((int*)((byte*)record + 16)) == 3) {
+            if (*((int*)((byte*)record + 20)) == 26820608 || *((int*)((byte*)record + 28)) == 0) {
+                if (*((int*)((byte*)record + 28)) == 0) {
+                    int* processingThrow = (int*)((byte*)_getptd() + 144);
+                    *processingThrow = *processingThrow + 1;
+                    return 1;
+                }
+            }
+        }
+        return 0;
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    internal static int ___CxxQueryExceptionSize() {
+        return 16;
+    }
+    internal static void km()
+    {
+        eh = YesNoMaybe.Yes;
+    }
+    internal static void kn()
+    {
+        en = YesNoMaybe.No;
+    }
+    internal static void ko()
+    {
+        ek = YesNoMaybe.Maybe;
+    }
+    internal static void kp()
+    {
+        ed = AccessType.NoAccess;
+    }
+    internal static void kq()
+    {
+        em = AccessType.Read;
+    }
+    internal static void kr()
+    {
+        eb = AccessType.Write;
+    }
+    internal static void ks()
+    {
+        ef = AccessType.ReadWrite;
+    }
+    internal static unsafe void _invoke_watson_if_error(int _ExpressionError,char*_Expression,char*_Function,char*_File,uint _Line,uint _Reserved) {
+        if (_ExpressionError != 0) {
+            _invoke_watson(_Expression , _Function , _File , _Line , _Reserved);
+        }
+    }
+    internal static unsafe sbyte* kt(type_info*typeInfo,__type_info_node*__ptype_info_node) {
+        return lb(typeInfo , __ptype_info_node);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool kw(type_info*typeInfo,type_info*rhs) {
+        return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) == 0;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool kx(type_info*typeInfo,type_info*rhs) {
+        return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) != 0;
+    }
+    internal static unsafe int ky(type_info*typeInfo,type_info*rhs) {
+        return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) > 0 ? 1 : 0;
+    }
+    internal static unsafe sbyte* kz(type_info*typeInfo) {
+        return (sbyte*)((byte*)typeInfo + 8);
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    internal static unsafe sbyte* lb(type_info*typeInfo,__type_info_node*__ptype_info_node) {
+        // The undecorated name is built once and cached at +4. Trailing spaces are trimmed first.
+        if (*((int*)((byte*)typeInfo + 4)) == 0) {
+            void* undecorated = __unDNameHelper((sbyte*)null , (sbyte*)((byte*)typeInfo + 9) , 0 , (ushort)0);
+            if (undecorated == null) {
+                return null;
+            }
+            uint lastChar = strlen((sbyte*)undecorated);
+            bool found = false;
+            while (lastChar > 0 && !found) {
+                lastChar = lastChar - 1;
+                if (*((sbyte*)undecorated + lastChar) != 32) {
+                    found = true;
+                }
+                else {
+                    *((sbyte*)undecorated + lastChar) = (sbyte)0;
+                }
+            }
+            if (!found) {
+                lastChar = lastChar - 1;
+            }
+            bool locked = false;
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try {
+                System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+                try {
+                }finally{
+                    System.Threading.Thread.BeginThreadAffinity();
+                    _lock(14);
+                    locked = true;
+                }
+                // Checked again under lock 14 because another thread may have filled the name
+                // after the first check.
+                if (*((int*)((byte*)typeInfo + 4)) == 0) {
+                    __type_info_node* node = (__type_info_node*)malloc(8u);
+                    if (node != null) {
+                        void* name = malloc(lastChar + 2u);
+                        *((int*)((byte*)typeInfo + 4)) = (int)name;
+                        if (name != null) {
+                            if (strcpy_s((sbyte*)name , lastChar + 2u , (sbyte*)undecorated) != 0) {
+                                _invoke_watson((char*)null , (char*)null , (char*)null , 0u , 0u);
+                            }
+                            *((int*)node) = *((int*)((byte*)typeInfo + 4));
+                            *((int*)((byte*)node + 4)) = *((int*)((byte*)__ptype_info_node + 4));
+                            *((int*)((byte*)__ptype_info_node + 4)) = (int)node;
+                        }
+                        else {
+                            free((void*)node);
+                        }
+                    }
+                }
+                free(undecorated);
+            }finally{
+                if (locked) {
+                    _unlock(14);
+                    System.Threading.Thread.EndThreadAffinity();
+                }
+            }
+        }
+        return (sbyte*)(*((int*)((byte*)typeInfo + 4)));
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
+    internal static unsafe void __clean_type_info_names_internal(__type_info_node*p_type_info_root_node) {
+        bool locked = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try {
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try {
+            }finally{
+                System.Threading.Thread.BeginThreadAffinity();
+                _lock(14);
+                locked = true;
+            }
+            __type_info_node* node = (__type_info_node*)(*((int*)((byte*)p_type_info_root_node + 4)));
+            // The next pointer is read before the node is freed, because it cannot be read
+            // afterwards.
+            while (node != null) {
+                __type_info_node* next = (__type_info_node*)(*((int*)((byte*)node + 4)));
+                free((void*)(*((int*)node)));
+                free((void*)node);
+                node = next;
+            }
+        }finally{
+            if (locked) {
+                _unlock(14);
+                System.Threading.Thread.EndThreadAffinity();
+            }
+        }
+    }
+    internal static void li()
+    {
+        fb = YesNoMaybe.Yes;
+    }
+    internal static void lj()
+    {
+        fg = YesNoMaybe.No;
+    }
+    internal static void lk()
+    {
+        fe = YesNoMaybe.Maybe;
+    }
+    internal static void ll()
+    {
+        ex = AccessType.NoAccess;
+    }
+    internal static void lm()
+    {
+        ff = AccessType.Read;
+    }
+    internal static void ln()
+    {
+        ew = AccessType.Write;
+    }
+    internal static void lo()
+    {
+        ez = AccessType.ReadWrite;
+    }
+    internal static void lq()
+    {
+        ga = YesNoMaybe.Yes;
+    }
+    internal static void lr()
+    {
+        fy = YesNoMaybe.No;
+    }
+    internal static void ls()
+    {
+        fw = YesNoMaybe.Maybe;
+    }
+    internal static void lt()
+    {
+        fu = AccessType.NoAccess;
+    }
+    internal static void lu()
+    {
+        fs = AccessType.Read;
+    }
+    internal static void lv()
+    {
+        fq = AccessType.Write;
+    }
+    internal static void lw()
+    {
+        fo = AccessType.ReadWrite;
+    }
+    internal static void lx()
+    {
+        fm = double.PositiveInfinity;
+    }
+    internal static void ly()
+    {
+        fk = fm;
+    }
+    internal static void lz()
+    {
+        hh = YesNoMaybe.Yes;
+    }
+    internal static void ma()
+    {
+        hf = YesNoMaybe.No;
+    }
+    internal static void mb()
+    {
+        hd = YesNoMaybe.Maybe;
+    }
+    internal static void mc()
+    {
+        hb = AccessType.NoAccess;
+    }
+    internal static void md()
+    {
+        gz = AccessType.Read;
+    }
+    internal static void me()
+    {
+        gx = AccessType.Write;
+    }
+    internal static void mf()
+    {
+        gv = AccessType.ReadWrite;
+    }
+    internal static void mg()
+    {
+        gt = double.PositiveInfinity;
+    }
+    internal static void mh()
+    {
+        gr = gt;
+    }
+    /// <summary>
+    /// Gaussian smoothing of Y in place over N samples with window M and width Sigma; X is not
+    /// read. An even M is raised by one so the window is always odd and centred, e.g. M=4 gives
+    /// p=2, M=5.
+    /// </summary>
+    internal static unsafe void filtrGauss(int N,double *X,double *Y,int M,double Sigma) {
+        double *BufY;
+        double *NormL;
+        double norm;
+        int p;
+        int i;
+        int j;
+        int left;
+        int n;
+        int size;
+        n = N;
+        // Caps N so that N*8 bytes fits in an int. Beyond that the size becomes -1, which as uint
+        // asks new for about 4 GB.
+        if ((uint)n <= 536870911u) {
+            size = n * 8;
+        }
+        else {
+            size = -1;
+        }
+        BufY = (double *) @new((uint)size);
+        p = M / 2;
+        // Integer division makes this test always true, so M is always incremented: an odd M such
+        // as 5 also becomes 6 with p=2.
+        if (p == (M / 2)) {
+            M = M + 1;
+        }
+        // After M is incremented, M/2 can exceed p by one. For M=5 it becomes 6, M/2=3 and p goes
+        // to 3, so the window covers i-3..i+2.
+        if (p < (M / 2)) {
+            p = p + 1;
+        }
+        n = M;
+        if ((uint)n <= 536870911u) {
+            size = n * 8;
+        }
+        else {
+            size = -1;
+        }
+        NormL = (double *) @new((uint)size);
+        norm = 0;
+        for (i = 0; i < M; i = i + 1) {
+            // The kernel is centred on j=p-1, not j=p. With M=6 and p=3 the weights peak at j=2,
+            // so the smoothing is shifted one sample toward earlier indices.
+            NormL [i] = exp(-(double)((i - p + 1) * (i - p + 1)) / 2 / (Sigma * Sigma));
+            norm = norm + NormL [i];
+        }
+        // Normalising the weights to sum 1 keeps a constant signal unchanged, e.g. all Y=5 stays
+        // 5.
+        for (i = 0; i < M; i = i + 1) {
+            NormL [i] = NormL [i] / norm;
+        }
+        // Only indices p..N-p-1 get the full window. Reads reach Y[i-p+M-1], which is i+p when
+        // M=2p (odd input) and i+p-1 when M=2p+1 (even input).
+        for (i = p; i < (N - p); i = i + 1) {
+            BufY [i] = 0;
+            for (j = 0; j < M; j = j + 1) {
+                BufY [i] = BufY [i] + Y [i - p + j] * NormL [j];
+            }
+        }
+        // The first p outputs are running means from the start: BufY[k] is the mean of Y[0..k].
+        // For example BufY[1]=(Y[0]+Y[1])/2.
+        norm = 0;
+        for (left = 0; left < p; left = left + 1) {
+            norm = norm + Y [left];
+            BufY [left] = norm / (left + 1);
+        }
+        norm = 0;
+        // The last p outputs are running means from the end: BufY[k] is the mean of Y[k..N-1].
+        for (left = N - 1; left >= (N - p); left = left - 1) {
+            norm = norm + Y [left];
+            BufY [left] = norm / (N - left);
+        }
+        // The results are held in BufY and copied back only after every window is computed.
+        // Writing Y in place earlier would feed smoothed values into later windows.
+        for (i = 0; i < N; i = i + 1) {
+            Y [i] = BufY [i];
+        }
+    }
+    /// <summary>
+    /// In-place ascending sort with O(N²) comparisons, used on small filter windows. Each outer
+    /// pass swaps smaller-indexed larger values into position n, which leaves X ascending at the
+    /// end.
+    /// </summary>
+    internal static unsafe void sort(int N,double *X) {
+        int i;
+        int n;
+        for (n = 0; n < N; n = n + 1) {
+            for (i = 0; i < N; i = i + 1) {
+                if (X [i] > X [n]) {
+                    double swap = X [i];
+                    X [i] = X [n];
+                    X [n] = swap;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Median smoothing of Y in place with window M, sharing the window arithmetic of filtrGauss. X
+    /// is not read.
+    /// </summary>
+    internal static unsafe void filtrMedian(int N,double *X,double *Y,int M) {
+        double *BufY;
+        double *C;
+        double norm;
+        int p;
+        int i;
+        int j;
+        int left;
+        int n;
+        int size;
+        n = N;
+        if ((uint)n <= 536870911u) {
+            size = n * 8;
+        }
+        else {
+            size = -1;
+        }
+        BufY = (double *) @new((uint)size);
+        p = M / 2;
+        // As in filtrGauss, this is always true, so M always grows by one and may become even. For
+        // M=5 the window becomes 6 and C[p]=C[3] is the upper middle value.
+        if (p == (M / 2)) {
+            M = M + 1;
+        }
+        if (p < (M / 2)) {
+            p = p + 1;
+        }
+        n = M;
+        if ((uint)n <= 536870911u) {
+            size = n * 8;
+        }
+        else {
+            size = -1;
+        }
+        // C holds a copy of each window so that sorting does not reorder Y.
+        C = (double *) @new((uint)size);
+        for (i = p; i < (N - p); i = i + 1) {
+            for (j = 0; j < M; j = j + 1) {
+                C [j] = Y [i - p + j];
+            }
+            sort(M , C);
+            BufY [i] = C [p];
+        }
+        norm = 0;
+        // Edges use running means, not medians, so spikes in the first and last p samples are only
+        // averaged.
+        for (left = 0; left < p; left = left + 1) {
+            norm = norm + Y [left];
+            BufY [left] = norm / (left + 1);
+        }
+        norm = 0;
+        for (left = N - 1; left >= (N - p); left = left - 1) {
+            norm = norm + Y [left];
+            BufY [left] = norm / (N - left);
+        }
+        for (i = 0; i < N; i = i + 1) {
+            Y [i] = BufY [i];
+        }
+    }
+    /// <summary>
+    /// Moving-average smoothing of Y in place over a 2p+1 window. M is not incremented here. For
+    /// M=5, p=2 and the window spans i-2..i+2.
+    /// </summary>
+    internal static unsafe void filtrMean(int N,double *X,double *Y,int M) {
+        double *BufY;
+        double norm;
+        int p;
+        int i;
+        int j2;
+        int left;
+        int n;
+        int size;
+        n = N;
+        if ((uint)n <= 536870911u) {
+            size = n * 8;
+        }
+        else {
+            size = -1;
+        }
+        BufY = (double *) @new((uint)size);
+        p = M / 2;
+        // Never true with integer division, so p is always M/2. An even M=4 still gives a 5-wide
+        // window.
+        if (p < (M / 2)) {
+            p = p + 1;
+        }
+        norm = 0;
+        for (i = p; i < (N - p); i = i + 1) {
+            norm = 0;
+            for (j2 = i - p; j2 <= (i + p); j2 = j2 + 1) {
+                norm = norm + Y [j2];
+            }
+            BufY [i] = norm / (p * 2 + 1);
+        }
+        norm = 0;
+        // Edge samples use running means from each end, the same as the other filters.
+        for (left = 0; left < p; left = left + 1) {
+            norm = norm + Y [left];
+            BufY [left] = norm / (left + 1);
+        }
+        norm = 0;
+        for (left = N - 1; left >= (N - p); left = left - 1) {
+            norm = norm + Y [left];
+            BufY [left] = norm / (N - left);
+        }
+        for (i = 0; i < N; i = i + 1) {
+            Y [i] = BufY [i];
+        }
+    }
+    /// <summary>
+    /// Differentiates Y in place against X. It assumes evenly spaced X, with step =
+    /// (X[N-1]-X[0])/(N-1); for X from 0 to 9 over 10 samples the step is 1. Needs N &gt; 1,
+    /// otherwise the step divides by zero.
+    /// </summary>
+    internal static unsafe void diffRay(int N,double *X,double *Y) {
+        double *BufY;
+        int CountAfDiffs;
+        double step;
+        int i;
+        int left;
+        int right;
+        int n;
+        int size;
+        n = N;
+        if ((uint)n <= 536870911u) {
+            size = n * 8;
+        }
+        else {
+            size = -1;
+        }
+        BufY = (double *) @new((uint)size);
+        CountAfDiffs = 5;
+        step = (X [N - 1] - X [0]) / (N - 1);
+        for (i = 0; i < (N - CountAfDiffs); i = i + 1) {
+            // The 5-point difference weights (Y[i]-8Y[i+1]+8Y[i+3]-Y[i+4])/12h give the slope at
+            // i+2, but it is stored at index i. Reads reach Y[i+4] < N because i < N-5.
+            BufY [i] = (-Y [i + 4] + 8 * Y [i + 3] - 8 * Y [i + 1] + Y [i]) / 12 / step;
+        }
+        // The first and last five outputs are forced to zero, so N must be above 10 for any
+        // derivative to survive.
+        for (left = 0; left < CountAfDiffs; left = left + 1) {
+            Y [left] = 0;
+        }
+        for (i = CountAfDiffs; i < (N - CountAfDiffs); i = i + 1) {
+            Y [i] = BufY [i];
+        }
+        for (right = N - CountAfDiffs; right < N; right = right + 1) {
+            Y [right] = 0;
+        }
+    }
+    /// <summary>
+    /// Assumes N ≥ 1; X[0] is read even when N is 0.
+    /// </summary>
+    internal static unsafe double MIN(int N,double *X) {
+        int i;
+        double m;
+        m = X [0];
+        for (i = 1; i < N; i = i + 1) {
+            if (m > X [i]) {
+                m = X [i];
+            }
+        }
+        return m;
+    }
+    /// <summary>
+    /// Assumes N ≥ 1; X[0] is read even when N is 0.
+    /// </summary>
+    internal static unsafe double MAX(int N,double *X) {
+        int i;
+        double m;
+        m = X [0];
+        for (i = 1; i < N; i = i + 1) {
+            if (m < X [i]) {
+                m = X [i];
+            }
+        }
+        return m;
+    }
+    /// <summary>
+    /// Arithmetic mean. For N=0 it divides 0.0 by 0 and returns NaN.
+    /// </summary>
+    internal static unsafe double SS(int N,double *X) {
+        double s;
+        int i;
+        s = 0;
+        for (i = 0; i < N; i = i + 1) {
+            s = s + X [i];
+        }
+        return s / N;
+    }
+    /// <summary>
+    /// Turns N beat indices in RR into N-1 intervals using the times in Tau, e.g. RR={2,7} with
+    /// Tau[2]=0.4 and Tau[7]=1.2 gives RRms[0]=0.8. Every RR entry must be a valid index into Tau.
+    /// </summary>
+    internal static unsafe void CalcRR(int N,int *RR,double *Tau,double *RRms) {
+        for (int i = 0; i < N-1; i = i + 1) {
+            RRms [i] = Tau [RR [i+1]] - Tau [RR [i]];
+        }
+    }
+
+    /// <summary>
+    /// Windows Forms needs a single-threaded apartment on the UI thread for COM-based controls and
+    /// clipboard use.
+    /// </summary>
+    [System.STAThread]
+    internal static int main(string[] args)
+    {
+        System.Windows.Forms.Application.EnableVisualStyles();
+        // Must run before any window is created, otherwise it throws.
+        System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        System.Windows.Forms.Application.Run(new PhysExp.Form1());
+        return 0;
+    }
+}
