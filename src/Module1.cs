@@ -1344,7 +1344,7 @@ internal partial class Module1
     /// clipboard use.
     /// </summary>
     [System.STAThread]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         System.Windows.Forms.Application.EnableVisualStyles();
         // Must run before any window is created, otherwise it throws.
