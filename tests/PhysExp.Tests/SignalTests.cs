@@ -1,0 +1,55 @@
+using Xunit;
+
+public unsafe class SignalTests
+{
+    static readonly double[] Y12 = { 0, 3, 1, 4, 1, 5, 9, 2, 6, 5, 3, 5 };
+
+    static void AssertClose(double[] expected, double[] actual)
+    {
+        Assert.Equal(expected.Length, actual.Length);
+        for (int i = 0; i < expected.Length; i++) {
+            Assert.True(System.Math.Abs(expected[i] - actual[i]) < 1e-5, $"index {i}: expected {expected[i]}, got {actual[i]}");
+        }
+    }
+
+    [Theory]
+    [InlineData(5)]
+    [InlineData(4)]
+    public void FiltrMeanAveragesTwoEitherSideWithRunningMeansAtTheEdges(int M)
+    {
+        double[] y = (double[])Y12.Clone();
+        fixed (double* p = y) {
+            Module1.filtrMean(y.Length, null, p, M);
+        }
+        AssertClose(new[] { 0, 1.5, 1.8, 2.8, 4, 4.2, 4.6, 5.4, 5, 4.2, 4, 5 }, y);
+    }
+
+    [Fact]
+    public void MinMaxAndMean()
+    {
+        double[] y = { 3, -1, 7 };
+        fixed (double* p = y) {
+            Assert.Equal(-1, Module1.MIN(3, p));
+            Assert.Equal(7, Module1.MAX(3, p));
+            Assert.Equal(3, Module1.SS(3, p));
+            Assert.True(double.IsNaN(Module1.SS(0, p)));
+        }
+    }
+
+    [Fact]
+    public void CalcRRTurnsBeatIndicesIntoIntervals()
+    {
+        int[] rr = { 2, 7, 9 };
+        double[] tau = new double[10];
+        tau[2] = 0.4;
+        tau[7] = 1.2;
+        tau[9] = 1.9;
+        double[] rrms = new double[2];
+        fixed (int* r = rr)
+        fixed (double* t = tau)
+        fixed (double* ms = rrms) {
+            Module1.CalcRR(3, r, t, ms);
+        }
+        AssertClose(new[] { 0.8, 0.7 }, rrms);
+    }
+}
