@@ -1060,13 +1060,9 @@ internal partial class Module1
         }
         BufY = (double *) @new((uint)size);
         p = M / 2;
-        // Integer division makes this test always true, so M is always incremented: an odd M such
-        // as 5 also becomes 6 with p=2.
-        if (p == (M / 2)) {
+        if (p * 2 == M) {
             M = M + 1;
         }
-        // After M is incremented, M/2 can exceed p by one. For M=5 it becomes 6, M/2=3 and p goes
-        // to 3, so the window covers i-3..i+2.
         if (p < (M / 2)) {
             p = p + 1;
         }
@@ -1080,9 +1076,7 @@ internal partial class Module1
         NormL = (double *) @new((uint)size);
         norm = 0;
         for (i = 0; i < M; i = i + 1) {
-            // The kernel is centred on j=p-1, not j=p. With M=6 and p=3 the weights peak at j=2,
-            // so the smoothing is shifted one sample toward earlier indices.
-            NormL [i] = exp(-(double)((i - p + 1) * (i - p + 1)) / 2 / (Sigma * Sigma));
+            NormL [i] = exp(-(double)((i - p) * (i - p)) / 2 / (Sigma * Sigma));
             norm = norm + NormL [i];
         }
         // Normalising the weights to sum 1 keeps a constant signal unchanged, e.g. all Y=5 stays
@@ -1090,8 +1084,7 @@ internal partial class Module1
         for (i = 0; i < M; i = i + 1) {
             NormL [i] = NormL [i] / norm;
         }
-        // Only indices p..N-p-1 get the full window. Reads reach Y[i-p+M-1], which is i+p when
-        // M=2p (odd input) and i+p-1 when M=2p+1 (even input).
+        // Only indices p..N-p-1 get the full window, whose reads reach Y[i+p].
         for (i = p; i < (N - p); i = i + 1) {
             BufY [i] = 0;
             for (j = 0; j < M; j = j + 1) {
@@ -1158,9 +1151,7 @@ internal partial class Module1
         }
         BufY = (double *) @new((uint)size);
         p = M / 2;
-        // As in filtrGauss, this is always true, so M always grows by one and may become even. For
-        // M=5 the window becomes 6 and C[p]=C[3] is the upper middle value.
-        if (p == (M / 2)) {
+        if (p * 2 == M) {
             M = M + 1;
         }
         if (p < (M / 2)) {

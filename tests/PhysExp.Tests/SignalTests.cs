@@ -24,6 +24,31 @@ public unsafe class SignalTests
         AssertClose(new[] { 0, 1.5, 1.8, 2.8, 4, 4.2, 4.6, 5.4, 5, 4.2, 4, 5 }, y);
     }
 
+    [Theory]
+    [InlineData(5)]
+    [InlineData(4)]
+    public void FiltrGaussIsOddAndCentred(int M)
+    {
+        double[] y = new double[13];
+        y[6] = 1;
+        fixed (double* p = y) {
+            Module1.filtrGauss(y.Length, null, p, M, 1);
+        }
+        AssertClose(new[] { 0, 0, 0, 0, 0.0544887, 0.244201, 0.40262, 0.244201, 0.0544887, 0, 0, 0, 0 }, y);
+    }
+
+    [Theory]
+    [InlineData(5)]
+    [InlineData(4)]
+    public void FiltrMedianTakesTheMiddleOfAnOddWindow(int M)
+    {
+        double[] y = (double[])Y12.Clone();
+        fixed (double* p = y) {
+            Module1.filtrMedian(y.Length, null, p, M);
+        }
+        AssertClose(new double[] { 0, 1.5, 1, 3, 4, 4, 5, 5, 5, 5, 4, 5 }, y);
+    }
+
     [Fact]
     public void MinMaxAndMean()
     {
