@@ -1265,8 +1265,8 @@ internal partial class Module1
         step = (X [N - 1] - X [0]) / (N - 1);
         for (i = 0; i < (N - CountAfDiffs); i = i + 1) {
             // The 5-point difference weights (Y[i]-8Y[i+1]+8Y[i+3]-Y[i+4])/12h give the slope at
-            // i+2, but it is stored at index i. Reads reach Y[i+4] < N because i < N-5.
-            BufY [i] = (-Y [i + 4] + 8 * Y [i + 3] - 8 * Y [i + 1] + Y [i]) / 12 / step;
+            // i+2, where it is stored. Reads reach Y[i+4] < N because i < N-5.
+            BufY [i + 2] = (-Y [i + 4] + 8 * Y [i + 3] - 8 * Y [i + 1] + Y [i]) / 12 / step;
         }
         // The first and last five outputs are forced to zero, so N must be above 10 for any
         // derivative to survive.

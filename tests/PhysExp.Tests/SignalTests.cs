@@ -49,6 +49,24 @@ public unsafe class SignalTests
         AssertClose(new double[] { 0, 1.5, 1, 3, 4, 4, 5, 5, 5, 5, 4, 5 }, y);
     }
 
+    [Theory]
+    [InlineData(1.0, new double[] { 0, 0, 0, 0, 0, 10, 12, 14, 16, 18, 20, 0, 0, 0, 0, 0 })]
+    [InlineData(0.5, new double[] { 0, 0, 0, 0, 0, 5, 6, 7, 8, 9, 10, 0, 0, 0, 0, 0 })]
+    public void DiffRayStoresEachSlopeAtItsOwnSample(double step, double[] expected)
+    {
+        double[] x = new double[16];
+        double[] y = new double[16];
+        for (int i = 0; i < 16; i++) {
+            x[i] = i * step;
+            y[i] = x[i] * x[i];
+        }
+        fixed (double* px = x)
+        fixed (double* py = y) {
+            Module1.diffRay(16, px, py);
+        }
+        AssertClose(expected, y);
+    }
+
     [Fact]
     public void MinMaxAndMean()
     {
