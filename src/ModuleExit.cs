@@ -14,7 +14,7 @@ internal partial class Module1
             co = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
         }
         else {
-            GCHandle handle = GCHandle.FromIntPtr(new System.IntPtr(co));
+            GCHandle handle = (GCHandle)je();
             handle.Target = value;
         }
     }
@@ -23,12 +23,12 @@ internal partial class Module1
         if (co == null) {
             return null;
         }
-        return GCHandle.FromIntPtr(new System.IntPtr(co)).Target;
+        return ((GCHandle)je()).Target;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void ji() {
         if (co != null) {
-            GCHandle.FromIntPtr(new System.IntPtr(co)).Free();
+            ((GCHandle)je()).Free();
             co = null;
         }
     }
@@ -38,7 +38,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int _atexit_m_appdomain(delegate*<void> _Function) {
         int result = -1;
-        bool locked = jo();
+        jo();
         try {
             if (__onexitbegin_app_domain != null) {
                 delegate*<void>* begin = (delegate*<void>*)_decode_pointer(__onexitbegin_app_domain);
@@ -57,9 +57,7 @@ internal partial class Module1
             }
         }
         finally {
-            if (locked) {
-                jp();
-            }
+            jp();
         }
         return result;
     }
