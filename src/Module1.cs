@@ -1109,6 +1109,8 @@ internal partial class Module1
         for (i = 0; i < N; i = i + 1) {
             Y [i] = BufY [i];
         }
+        delete(BufY);
+        delete(NormL);
     }
     /// <summary>
     /// In-place ascending sort with O(N²) comparisons, used on small filter windows. Each outer
@@ -1188,6 +1190,8 @@ internal partial class Module1
         for (i = 0; i < N; i = i + 1) {
             Y [i] = BufY [i];
         }
+        delete(BufY);
+        delete(C);
     }
     /// <summary>
     /// Moving-average smoothing of Y in place over a 2p+1 window. M is not incremented here. For
@@ -1238,6 +1242,7 @@ internal partial class Module1
         for (i = 0; i < N; i = i + 1) {
             Y [i] = BufY [i];
         }
+        delete(BufY);
     }
     /// <summary>
     /// Differentiates Y in place against X. It assumes evenly spaced X, with step =
@@ -1279,6 +1284,7 @@ internal partial class Module1
         for (right = N - CountAfDiffs; right < N; right = right + 1) {
             Y [right] = 0;
         }
+        delete(BufY);
     }
     /// <summary>
     /// Assumes N ≥ 1; X[0] is read even when N is 0.
