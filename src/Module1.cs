@@ -228,19 +228,19 @@ internal partial class Module1
     public static extern unsafe HINSTANCE__*  GetModuleHandleW(char* p0);
     [DllImport("msvcm90.dll",EntryPoint="?ThrowModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVString@System@@P$AAVException@3@@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void ml(string p0,System.Exception p1);
+    public static extern void ThrowModuleLoadException(string p0,System.Exception p1);
     [DllImport("msvcm90.dll",EntryPoint="?ThrowModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVString@System@@@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void ml(string p0);
+    public static extern void ThrowModuleLoadException(string p0);
     [DllImport("msvcm90.dll",EntryPoint="?DoDllLanguageSupportValidation@<CrtImplementationDetails>@@YAXXZ",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void mm();
+    public static extern void DoDllLanguageSupportValidation();
     [DllImport("msvcm90.dll",EntryPoint="?ThrowNestedModuleLoadException@<CrtImplementationDetails>@@YAXP$AAVException@System@@0@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void mn(System.Exception p0,System.Exception p1);
+    public static extern void ThrowNestedModuleLoadException(System.Exception p0,System.Exception p1);
     [DllImport("msvcm90.dll",EntryPoint="?RegisterModuleUninitializer@<CrtImplementationDetails>@@YAXP$AAVEventHandler@System@@@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void mo(System.EventHandler p0);
+    public static extern void RegisterModuleUninitializer(System.EventHandler p0);
     [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void * _encode_pointer(void*p0);
@@ -440,7 +440,7 @@ internal partial class Module1
                 if (DeactivateActCtx(0u , activeCookie) == 0) {
                     f* message = (f*)((byte*)context + 8);
                     iv(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
-                    ml(iw(message));
+                    ThrowModuleLoadException(iw(message));
                 }
             }
         }
@@ -459,7 +459,7 @@ internal partial class Module1
     internal static unsafe void ij(LanguageSupport *support)
     {
         iv((f*)(support) , "The C++ module failed to load during registration for the unload events.\n");
-        mo(new System.EventHandler(im));
+        RegisterModuleUninitializer(new System.EventHandler(im));
     }
     internal static void il()
     {
@@ -483,10 +483,10 @@ internal partial class Module1
             il();
         }
         catch (System.Exception exception) {
-            mn(innerException , exception);
+            ThrowNestedModuleLoadException(innerException , exception);
         }
         catch {
-            mn(innerException , null);
+            ThrowNestedModuleLoadException(innerException , null);
         }
     }
     [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
@@ -499,11 +499,11 @@ internal partial class Module1
         }
         catch (System.Exception exception) {
             io(support , exception);
-            ml(iw((f*)(support)) , exception);
+            ThrowModuleLoadException(iw((f*)(support)) , exception);
         }
         catch {
             io(support , null);
-            ml(iw((f*)(support)) , (System.Exception)null);
+            ThrowModuleLoadException(iw((f*)(support)) , (System.Exception)null);
         }
     }
     internal static unsafe LanguageSupport * iq(LanguageSupport *support)
