@@ -414,21 +414,21 @@ internal partial class Module1
     /// Layout is a handle at +0 (-1 means none), a cookie at +4 and a message slot at +8. The slot
     /// gets a GC handle so later failures can store their text.
     /// </summary>
-    internal static unsafe ActivationContext * ia(ActivationContext *context)
+    internal static unsafe ActivationContext * initActivationContext(ActivationContext *context)
     {
         *((int*)context) = -1;
         *((int*)((byte*)context + 4)) = 0;
-        it((f*)((byte*)context + 8));
+        allocStringHandle((StringHandle*)((byte*)context + 8));
         return context;
     }
-    internal static unsafe void id(ActivationContext *context)
+    internal static unsafe void activateActivationContext(ActivationContext *context)
     {
         uint handle = ((uint)(*((int*)context)));
         if (handle != uint.MaxValue) {
             ActivateActCtx((void*)handle , ((uint*)((byte*)context + 4)));
         }
     }
-    internal static unsafe void ie(ActivationContext *context)
+    internal static unsafe void deactivateActivationContext(ActivationContext *context)
     {
         // Deactivation only happens for a created context with a non-zero cookie. The cookie is
         // cleared first so that a repeat call does nothing.
@@ -438,36 +438,36 @@ internal partial class Module1
                 uint activeCookie = cookie;
                 *((int*)((byte*)context + 4)) = 0;
                 if (DeactivateActCtx(0u , activeCookie) == 0) {
-                    f* message = (f*)((byte*)context + 8);
-                    iv(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
-                    ThrowModuleLoadException(iw(message));
+                    StringHandle* message = (StringHandle*)((byte*)context + 8);
+                    setStringHandle(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
+                    ThrowModuleLoadException(getStringHandle(message));
                 }
             }
         }
     }
-    internal static unsafe void ig(ActivationContext *context)
+    internal static unsafe void releaseActivationContext(ActivationContext *context)
     {
         // Deactivates before releasing and then resets the handle to -1, so a second call is a
         // no-op.
         if (*((int*)context) != (-1)) {
-            ie(context);
+            deactivateActivationContext(context);
             ReleaseActCtx((void*)(*((int*)context)));
             *((int*)context) = -1;
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void ij(LanguageSupport *support)
+    internal static unsafe void registerModuleUnload(LanguageSupport *support)
     {
-        iv((f*)(support) , "The C++ module failed to load during registration for the unload events.\n");
-        RegisterModuleUninitializer(new System.EventHandler(im));
+        setStringHandle((StringHandle*)(support) , "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new System.EventHandler(onDomainUnload));
     }
-    internal static void il()
+    internal static void runAppExitCallback()
     {
         _app_exit_callback();
     }
     [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
-    internal static void im(object source,System.EventArgs arguments)
+    internal static void onDomainUnload(object source,System.EventArgs arguments)
     {
         // The Interlocked exchange on ap lets only the first unload event run the exit callbacks,
         // even if several events fire.
@@ -477,10 +477,10 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
-    internal static unsafe void io(LanguageSupport *support , System.Exception innerException)
+    internal static unsafe void cleanupFailedLoad(LanguageSupport *support , System.Exception innerException)
     {
         try {
-            il();
+            runAppExitCallback();
         }
         catch (System.Exception exception) {
             ThrowNestedModuleLoadException(innerException , exception);
@@ -491,42 +491,43 @@ internal partial class Module1
     }
     [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void ip(LanguageSupport *support)
+    internal static unsafe void initializeModule(LanguageSupport *support)
     {
         try {
-            iv((f*)(support) , "The C++ module failed to load.\n");
-            ik(support);
+            setStringHandle((StringHandle*)(support) , "The C++ module failed to load.\n");
+            initializeModuleExit(support);
         }
         catch (System.Exception exception) {
-            io(support , exception);
-            ThrowModuleLoadException(iw((f*)(support)) , exception);
+            cleanupFailedLoad(support , exception);
+            ThrowModuleLoadException(getStringHandle((StringHandle*)(support)) , exception);
         }
         catch {
-            io(support , null);
-            ThrowModuleLoadException(iw((f*)(support)) , (System.Exception)null);
+            cleanupFailedLoad(support , null);
+            ThrowModuleLoadException(getStringHandle((StringHandle*)(support)) , (System.Exception)null);
         }
     }
-    internal static unsafe LanguageSupport * iq(LanguageSupport *support)
+    internal static unsafe LanguageSupport * initLanguageSupport(LanguageSupport *support)
     {
-        it((f*)(support));
+        allocStringHandle((StringHandle*)(support));
         return support;
     }
-    internal static unsafe void ir(LanguageSupport *support)
+    internal static unsafe void releaseLanguageSupport(LanguageSupport *support)
     {
-        iu((f*)(support));
+        freeStringHandle((StringHandle*)(support));
     }
     /// <summary>
-    /// Allocates a GC handle with no target. iv later points it at a message, and iu frees it.
+    /// Allocates a GC handle with no target. setStringHandle later points it at a message, and
+    /// freeStringHandle frees it.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe f * it(f *slot)
+    internal static unsafe StringHandle * allocStringHandle(StringHandle *slot)
     {
         System.IntPtr handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
         *((int*)slot) = handle.ToInt32();
         return slot;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void iu(f*slot)
+    internal static unsafe void freeStringHandle(StringHandle*slot)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -534,14 +535,14 @@ internal partial class Module1
         *((int*)slot) = 0;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe f * iv(f*slot,string text)
+    internal static unsafe StringHandle * setStringHandle(StringHandle*slot,string text)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Target = text;
         return slot;
     }
-    internal static unsafe string iw(f*slot)
+    internal static unsafe string getStringHandle(StringHandle*slot)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;

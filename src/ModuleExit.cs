@@ -85,11 +85,12 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Module initialisation: makes the exit table, lets im run it, and registers for unload.
+    /// Module initialisation: makes the exit table, lets onDomainUnload run it, and registers for
+    /// unload.
     /// </summary>
-    internal static unsafe void ik(LanguageSupport* support) {
+    internal static unsafe void initializeModuleExit(LanguageSupport* support) {
         _initatexit_app_domain();
         bp = 1;
-        ij(support);
+        registerModuleUnload(support);
     }
 }

@@ -55,6 +55,6 @@ internal struct ActivationContext { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct LanguageSupport { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct f { }
+internal struct StringHandle { }
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct EHExceptionRecord { }
