@@ -8,7 +8,7 @@ using a;
 internal partial class Module1
 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int ap;
+    internal static int exitCallbacksRun;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static double at;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -34,7 +34,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static Progress.State bn;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int bp;
+    internal static int exitTableReady;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static Progress.State bt;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -60,9 +60,9 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static YesNoMaybe cm;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void* co;
+    internal static unsafe void* exitLockHandle;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int cp;
+    internal static int exitLockReferences;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static AccessType cs;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -382,13 +382,13 @@ internal partial class Module1
     {
         ay = at;
     }
-    internal static void ht()
+    internal static void initExitTableReady()
     {
-        bp = 0;
+        exitTableReady = 0;
     }
-    internal static void hu()
+    internal static void initExitCallbacksRun()
     {
-        ap = 0;
+        exitCallbacksRun = 0;
     }
     internal static void hv()
     {
@@ -469,9 +469,9 @@ internal partial class Module1
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
     internal static void onDomainUnload(object source,System.EventArgs arguments)
     {
-        // The Interlocked exchange on ap lets only the first unload event run the exit callbacks,
-        // even if several events fire.
-        if (bp != 0 && System.Threading.Interlocked.Exchange(ref ap , 1) == 0) {
+        // The Interlocked exchange on exitCallbacksRun lets only the first unload event run the exit
+        // callbacks, even if several events fire.
+        if (exitTableReady != 0 && System.Threading.Interlocked.Exchange(ref exitCallbacksRun , 1) == 0) {
             _app_exit_callback();
         }
     }
@@ -585,87 +585,87 @@ internal partial class Module1
         return result;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe System.ValueType je() {
-        if (co != null) {
-            System.IntPtr pointer = new System.IntPtr(co);
+    internal static unsafe System.ValueType exitLockGCHandle() {
+        if (exitLockHandle != null) {
+            System.IntPtr pointer = new System.IntPtr(exitLockHandle);
             return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jf(object value) {
-        co = null;
-        jg(value);
+    internal static unsafe void resetExitLock(object value) {
+        exitLockHandle = null;
+        setExitLock(value);
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool jj() {
-        return jh() != null;
+    internal static bool hasExitLock() {
+        return getExitLock() != null;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jk() {
+    internal static unsafe void addExitLockReference() {
         // Creates the lock object on first use and resets the count. Each call then adds one
-        // reference, which jl/jr release.
-        if (!jj()) {
+        // reference, which removeExitLockReference/releaseExitLock release.
+        if (!hasExitLock()) {
             object lockObject = new object();
-            co = null;
-            jg(lockObject);
-            cp = 0;
+            exitLockHandle = null;
+            setExitLock(lockObject);
+            exitLockReferences = 0;
         }
-        cp = cp + 1;
+        exitLockReferences = exitLockReferences + 1;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void jl() {
-        cp = cp - 1;
+    internal static void removeExitLockReference() {
+        exitLockReferences = exitLockReferences - 1;
         // The lock object is dropped when the last reference is released.
-        if (cp == 0) {
-            ji();
+        if (exitLockReferences == 0) {
+            freeExitLock();
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void jm() {
-        System.Threading.Monitor.Enter(jh());
+    internal static void enterExitLock() {
+        System.Threading.Monitor.Enter(getExitLock());
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void jn() {
-        System.Threading.Monitor.Exit(jh());
+    internal static void leaveExitLock() {
+        System.Threading.Monitor.Exit(getExitLock());
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool jo() {
+    internal static bool tryEnterExitLock() {
         bool entered = false;
-        if (jj()) {
-            System.Threading.Monitor.Enter(jh());
+        if (hasExitLock()) {
+            System.Threading.Monitor.Enter(getExitLock());
             entered = true;
         }
         return entered;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool jp() {
+    internal static bool tryLeaveExitLock() {
         bool exited = false;
-        if (jj()) {
-            System.Threading.Monitor.Exit(jh());
+        if (hasExitLock()) {
+            System.Threading.Monitor.Exit(getExitLock());
             exited = true;
         }
         return exited;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool jq() {
-        jk();
-        return jj();
+    internal static bool acquireExitLock() {
+        addExitLockReference();
+        return hasExitLock();
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void jr() {
-        cp = cp - 1;
-        if (cp == 0) {
-            ji();
+    internal static void releaseExitLock() {
+        exitLockReferences = exitLockReferences - 1;
+        if (exitLockReferences == 0) {
+            freeExitLock();
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain() {
-        if (jq()) {
+        if (acquireExitLock()) {
             // 128 bytes hold 32 four-byte entries, matching __exit_list_size_app_domain. The table
             // starts empty, with begin equal to end.
             System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);

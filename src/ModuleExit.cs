@@ -6,30 +6,30 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>
-    /// Stores value as the exit lock object, in a GC handle whose pointer lives in co.
+    /// Stores value as the exit lock object, in a GC handle whose pointer lives in exitLockHandle.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void jg(object value) {
-        if (co == null) {
-            co = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+    internal static unsafe void setExitLock(object value) {
+        if (exitLockHandle == null) {
+            exitLockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
         }
         else {
-            GCHandle handle = (GCHandle)je();
+            GCHandle handle = (GCHandle)exitLockGCHandle();
             handle.Target = value;
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe object jh() {
-        if (co == null) {
+    internal static unsafe object getExitLock() {
+        if (exitLockHandle == null) {
             return null;
         }
-        return ((GCHandle)je()).Target;
+        return ((GCHandle)exitLockGCHandle()).Target;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void ji() {
-        if (co != null) {
-            ((GCHandle)je()).Free();
-            co = null;
+    internal static unsafe void freeExitLock() {
+        if (exitLockHandle != null) {
+            ((GCHandle)exitLockGCHandle()).Free();
+            exitLockHandle = null;
         }
     }
     /// <summary>
@@ -38,7 +38,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int _atexit_m_appdomain(delegate*<void> _Function) {
         int result = -1;
-        jo();
+        tryEnterExitLock();
         try {
             if (__onexitbegin_app_domain != null) {
                 delegate*<void>* begin = (delegate*<void>*)_decode_pointer(__onexitbegin_app_domain);
@@ -57,7 +57,7 @@ internal partial class Module1
             }
         }
         finally {
-            jp();
+            tryLeaveExitLock();
         }
         return result;
     }
@@ -76,7 +76,7 @@ internal partial class Module1
             Marshal.FreeHGlobal(new System.IntPtr(begin));
             __onexitbegin_app_domain = null;
             __onexitend_app_domain = null;
-            jr();
+            releaseExitLock();
         }
     }
     internal static unsafe void __clean_type_info_names() {
@@ -90,7 +90,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void initializeModuleExit(LanguageSupport* support) {
         _initatexit_app_domain();
-        bp = 1;
+        exitTableReady = 1;
         registerModuleUnload(support);
     }
 }
