@@ -94,13 +94,13 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static k dw;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static _s__RTTICompleteObjectLocator dy;
+    internal static _s__RTTICompleteObjectLocator completeObjectLocator;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static a.l ea;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static AccessType eb;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static _s__RTTIClassHierarchyDescriptor ec;
+    internal static _s__RTTIClassHierarchyDescriptor classHierarchyDescriptor;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static AccessType ed;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -116,7 +116,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static m ep;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static _s__RTTIBaseClassDescriptor2 eu;
+    internal static _s__RTTIBaseClassDescriptor2 baseClassDescriptor;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static __type_info_node __type_info_root_node;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -705,12 +705,12 @@ internal partial class Module1
         cv = AccessType.ReadWrite;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static System.ModuleHandle jz() {
+    internal static System.ModuleHandle thisModuleHandle() {
         return (typeof(ThisModule).Module.ModuleHandle);
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe delegate*<void*> ka(delegate*<void*> methodToken) {
-        System.ModuleHandle module = jz();
+    internal static unsafe delegate*<void*> resolveMethodToken(delegate*<void*> methodToken) {
+        System.ModuleHandle module = thisModuleHandle();
         System.RuntimeMethodHandle method = module.ResolveMethodHandle((int)(void*)methodToken);
         System.IntPtr pointer = method.GetFunctionPointer();
         return (delegate*<void*>)pointer.ToPointer();
@@ -828,25 +828,25 @@ internal partial class Module1
             _invoke_watson(_Expression , _Function , _File , _Line , _Reserved);
         }
     }
-    internal static unsafe sbyte* kt(type_info*typeInfo,__type_info_node*__ptype_info_node) {
-        return lb(typeInfo , __ptype_info_node);
+    internal static unsafe sbyte* typeInfoName(type_info*typeInfo,__type_info_node*__ptype_info_node) {
+        return buildTypeInfoName(typeInfo , __ptype_info_node);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool kw(type_info*typeInfo,type_info*rhs) {
+    internal static unsafe bool typeInfoEquals(type_info*typeInfo,type_info*rhs) {
         return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) == 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool kx(type_info*typeInfo,type_info*rhs) {
+    internal static unsafe bool typeInfoDiffers(type_info*typeInfo,type_info*rhs) {
         return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) != 0;
     }
-    internal static unsafe int ky(type_info*typeInfo,type_info*rhs) {
+    internal static unsafe int typeInfoBefore(type_info*typeInfo,type_info*rhs) {
         return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) > 0 ? 1 : 0;
     }
-    internal static unsafe sbyte* kz(type_info*typeInfo) {
+    internal static unsafe sbyte* typeInfoRawName(type_info*typeInfo) {
         return (sbyte*)((byte*)typeInfo + 8);
     }
     [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
-    internal static unsafe sbyte* lb(type_info*typeInfo,__type_info_node*__ptype_info_node) {
+    internal static unsafe sbyte* buildTypeInfoName(type_info*typeInfo,__type_info_node*__ptype_info_node) {
         // The undecorated name is built once and cached at +4. Trailing spaces are trimmed first.
         if (*((int*)((byte*)typeInfo + 4)) == 0) {
             void* undecorated = __unDNameHelper((sbyte*)null , (sbyte*)((byte*)typeInfo + 9) , 0 , (ushort)0);
