@@ -10,27 +10,27 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int exitCallbacksRun;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static double at;
+    internal static double startupInfinity;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType au;
+    internal static AccessType startupWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static Progress.State aw;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static double ay;
+    internal static double startupInfinityCopy;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType az;
+    internal static AccessType startupNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType bb;
+    internal static AccessType startupReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool bd;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe bf;
+    internal static YesNoMaybe startupYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe bj;
+    internal static YesNoMaybe startupMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType bl;
+    internal static AccessType startupRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe bm;
+    internal static YesNoMaybe startupNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static Progress.State bn;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -44,53 +44,53 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitbegin_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType cc;
+    internal static AccessType exitWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType cd;
+    internal static AccessType exitNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType cf;
+    internal static AccessType exitReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe ch;
+    internal static YesNoMaybe exitYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe ck;
+    internal static YesNoMaybe exitMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe delegate*<void>* __onexitend_app_domain;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType cl;
+    internal static AccessType exitRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe cm;
+    internal static YesNoMaybe exitNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void* exitLockHandle;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int exitLockReferences;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType cs;
+    internal static AccessType tokenWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ct;
+    internal static AccessType tokenNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType cv;
+    internal static AccessType tokenReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe cx;
+    internal static YesNoMaybe tokenYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe da;
+    internal static YesNoMaybe tokenMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType db;
+    internal static AccessType tokenRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe dc;
+    internal static YesNoMaybe tokenNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType dg;
+    internal static AccessType exceptionWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType dh;
+    internal static AccessType exceptionNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType dj;
+    internal static AccessType exceptionReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe dl;
+    internal static YesNoMaybe exceptionYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe dp;
+    internal static YesNoMaybe exceptionMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType dq;
+    internal static AccessType exceptionRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe dr;
+    internal static YesNoMaybe exceptionNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static k dw;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -98,21 +98,21 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static a.l ea;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType eb;
+    internal static AccessType typeInfoWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static _s__RTTIClassHierarchyDescriptor classHierarchyDescriptor;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ed;
+    internal static AccessType typeInfoNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ef;
+    internal static AccessType typeInfoReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe eh;
+    internal static YesNoMaybe typeInfoYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe ek;
+    internal static YesNoMaybe typeInfoMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType em;
+    internal static AccessType typeInfoRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe en;
+    internal static YesNoMaybe typeInfoNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static m ep;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -120,37 +120,37 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static __type_info_node __type_info_root_node;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ew;
+    internal static AccessType plainWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ex;
+    internal static AccessType plainNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ez;
+    internal static AccessType plainReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe fb;
+    internal static YesNoMaybe plainYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe fe;
+    internal static YesNoMaybe plainMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType ff;
+    internal static AccessType plainRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe fg;
+    internal static YesNoMaybe plainNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static double fk;
+    internal static double mathInfinityCopy;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static double fm;
+    internal static double mathInfinity;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType fo;
+    internal static AccessType mathReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType fq;
+    internal static AccessType mathWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType fs;
+    internal static AccessType mathRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType fu;
+    internal static AccessType mathNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe fw;
+    internal static YesNoMaybe mathMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe fy;
+    internal static YesNoMaybe mathNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe ga;
+    internal static YesNoMaybe mathYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static bool ge;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -180,23 +180,23 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static DATA data;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static double gr;
+    internal static double signalInfinityCopy;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static double gt;
+    internal static double signalInfinity;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType gv;
+    internal static AccessType signalReadWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType gx;
+    internal static AccessType signalWrite;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType gz;
+    internal static AccessType signalRead;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static AccessType hb;
+    internal static AccessType signalNoAccess;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe hd;
+    internal static YesNoMaybe signalMaybe;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe hf;
+    internal static YesNoMaybe signalNo;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static YesNoMaybe hh;
+    internal static YesNoMaybe signalYes;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int hj;
 
@@ -346,41 +346,44 @@ internal partial class Module1
     [DllImport("MSVCR90.dll",SetLastError=true,CallingConvention=CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     public static extern double exp(double p0);
-    internal static void hk()
+    // Each compiled unit keeps its own copies of the vc_attributes constants, and some of infinity,
+    // set by initialisers that nothing calls. The prefix names the code that follows a unit's
+    // initialisers; plain and math are two units with no code of their own.
+    internal static void initStartupYes()
     {
-        bf = YesNoMaybe.Yes;
+        startupYes = YesNoMaybe.Yes;
     }
-    internal static void hl()
+    internal static void initStartupNo()
     {
-        bm = YesNoMaybe.No;
+        startupNo = YesNoMaybe.No;
     }
-    internal static void hm()
+    internal static void initStartupMaybe()
     {
-        bj = YesNoMaybe.Maybe;
+        startupMaybe = YesNoMaybe.Maybe;
     }
-    internal static void hn()
+    internal static void initStartupNoAccess()
     {
-        az = AccessType.NoAccess;
+        startupNoAccess = AccessType.NoAccess;
     }
-    internal static void ho()
+    internal static void initStartupRead()
     {
-        bl = AccessType.Read;
+        startupRead = AccessType.Read;
     }
-    internal static void hp()
+    internal static void initStartupWrite()
     {
-        au = AccessType.Write;
+        startupWrite = AccessType.Write;
     }
-    internal static void hq()
+    internal static void initStartupReadWrite()
     {
-        bb = AccessType.ReadWrite;
+        startupReadWrite = AccessType.ReadWrite;
     }
-    internal static void hr()
+    internal static void initStartupInfinity()
     {
-        at = double.PositiveInfinity;
+        startupInfinity = double.PositiveInfinity;
     }
-    internal static void hs()
+    internal static void initStartupInfinityCopy()
     {
-        ay = at;
+        startupInfinityCopy = startupInfinity;
     }
     internal static void initExitTableReady()
     {
@@ -548,33 +551,33 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         return ((string)handle.Target);
     }
-    internal static void ix()
+    internal static void initExitYes()
     {
-        ch = YesNoMaybe.Yes;
+        exitYes = YesNoMaybe.Yes;
     }
-    internal static void iy()
+    internal static void initExitNo()
     {
-        cm = YesNoMaybe.No;
+        exitNo = YesNoMaybe.No;
     }
-    internal static void iz()
+    internal static void initExitMaybe()
     {
-        ck = YesNoMaybe.Maybe;
+        exitMaybe = YesNoMaybe.Maybe;
     }
-    internal static void ja()
+    internal static void initExitNoAccess()
     {
-        cd = AccessType.NoAccess;
+        exitNoAccess = AccessType.NoAccess;
     }
-    internal static void jb()
+    internal static void initExitRead()
     {
-        cl = AccessType.Read;
+        exitRead = AccessType.Read;
     }
-    internal static void jc()
+    internal static void initExitWrite()
     {
-        cc = AccessType.Write;
+        exitWrite = AccessType.Write;
     }
-    internal static void jd()
+    internal static void initExitReadWrite()
     {
-        cf = AccessType.ReadWrite;
+        exitReadWrite = AccessType.ReadWrite;
     }
     internal static unsafe int _atexit_m(delegate*<void> _Function) {
         int result = _atexit_m_appdomain(_Function);
@@ -676,33 +679,33 @@ internal partial class Module1
         }
         return 1;
     }
-    internal static void js()
+    internal static void initTokenYes()
     {
-        cx = YesNoMaybe.Yes;
+        tokenYes = YesNoMaybe.Yes;
     }
-    internal static void jt()
+    internal static void initTokenNo()
     {
-        dc = YesNoMaybe.No;
+        tokenNo = YesNoMaybe.No;
     }
-    internal static void ju()
+    internal static void initTokenMaybe()
     {
-        da = YesNoMaybe.Maybe;
+        tokenMaybe = YesNoMaybe.Maybe;
     }
-    internal static void jv()
+    internal static void initTokenNoAccess()
     {
-        ct = AccessType.NoAccess;
+        tokenNoAccess = AccessType.NoAccess;
     }
-    internal static void jw()
+    internal static void initTokenRead()
     {
-        db = AccessType.Read;
+        tokenRead = AccessType.Read;
     }
-    internal static void jx()
+    internal static void initTokenWrite()
     {
-        cs = AccessType.Write;
+        tokenWrite = AccessType.Write;
     }
-    internal static void jy()
+    internal static void initTokenReadWrite()
     {
-        cv = AccessType.ReadWrite;
+        tokenReadWrite = AccessType.ReadWrite;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle thisModuleHandle() {
@@ -715,33 +718,33 @@ internal partial class Module1
         System.IntPtr pointer = method.GetFunctionPointer();
         return (delegate*<void*>)pointer.ToPointer();
     }
-    internal static void kb()
+    internal static void initExceptionYes()
     {
-        dl = YesNoMaybe.Yes;
+        exceptionYes = YesNoMaybe.Yes;
     }
-    internal static void kc()
+    internal static void initExceptionNo()
     {
-        dr = YesNoMaybe.No;
+        exceptionNo = YesNoMaybe.No;
     }
-    internal static void kd()
+    internal static void initExceptionMaybe()
     {
-        dp = YesNoMaybe.Maybe;
+        exceptionMaybe = YesNoMaybe.Maybe;
     }
-    internal static void ke()
+    internal static void initExceptionNoAccess()
     {
-        dh = AccessType.NoAccess;
+        exceptionNoAccess = AccessType.NoAccess;
     }
-    internal static void kf()
+    internal static void initExceptionRead()
     {
-        dq = AccessType.Read;
+        exceptionRead = AccessType.Read;
     }
-    internal static void kg()
+    internal static void initExceptionWrite()
     {
-        dg = AccessType.Write;
+        exceptionWrite = AccessType.Write;
     }
-    internal static void kh()
+    internal static void initExceptionReadWrite()
     {
-        dj = AccessType.ReadWrite;
+        exceptionReadWrite = AccessType.ReadWrite;
     }
     [ReliabilityContract(Consistency.WillNotCorruptState,Cer.Success)]
     internal static unsafe int ___CxxRegisterExceptionObject(void*ppExcept,void*pStorage) {
@@ -795,33 +798,33 @@ internal partial class Module1
     internal static int ___CxxQueryExceptionSize() {
         return 16;
     }
-    internal static void km()
+    internal static void initTypeInfoYes()
     {
-        eh = YesNoMaybe.Yes;
+        typeInfoYes = YesNoMaybe.Yes;
     }
-    internal static void kn()
+    internal static void initTypeInfoNo()
     {
-        en = YesNoMaybe.No;
+        typeInfoNo = YesNoMaybe.No;
     }
-    internal static void ko()
+    internal static void initTypeInfoMaybe()
     {
-        ek = YesNoMaybe.Maybe;
+        typeInfoMaybe = YesNoMaybe.Maybe;
     }
-    internal static void kp()
+    internal static void initTypeInfoNoAccess()
     {
-        ed = AccessType.NoAccess;
+        typeInfoNoAccess = AccessType.NoAccess;
     }
-    internal static void kq()
+    internal static void initTypeInfoRead()
     {
-        em = AccessType.Read;
+        typeInfoRead = AccessType.Read;
     }
-    internal static void kr()
+    internal static void initTypeInfoWrite()
     {
-        eb = AccessType.Write;
+        typeInfoWrite = AccessType.Write;
     }
-    internal static void ks()
+    internal static void initTypeInfoReadWrite()
     {
-        ef = AccessType.ReadWrite;
+        typeInfoReadWrite = AccessType.ReadWrite;
     }
     internal static unsafe void _invoke_watson_if_error(int _ExpressionError,char*_Expression,char*_Function,char*_File,uint _Line,uint _Reserved) {
         if (_ExpressionError != 0) {
@@ -935,105 +938,105 @@ internal partial class Module1
             }
         }
     }
-    internal static void li()
+    internal static void initPlainYes()
     {
-        fb = YesNoMaybe.Yes;
+        plainYes = YesNoMaybe.Yes;
     }
-    internal static void lj()
+    internal static void initPlainNo()
     {
-        fg = YesNoMaybe.No;
+        plainNo = YesNoMaybe.No;
     }
-    internal static void lk()
+    internal static void initPlainMaybe()
     {
-        fe = YesNoMaybe.Maybe;
+        plainMaybe = YesNoMaybe.Maybe;
     }
-    internal static void ll()
+    internal static void initPlainNoAccess()
     {
-        ex = AccessType.NoAccess;
+        plainNoAccess = AccessType.NoAccess;
     }
-    internal static void lm()
+    internal static void initPlainRead()
     {
-        ff = AccessType.Read;
+        plainRead = AccessType.Read;
     }
-    internal static void ln()
+    internal static void initPlainWrite()
     {
-        ew = AccessType.Write;
+        plainWrite = AccessType.Write;
     }
-    internal static void lo()
+    internal static void initPlainReadWrite()
     {
-        ez = AccessType.ReadWrite;
+        plainReadWrite = AccessType.ReadWrite;
     }
-    internal static void lq()
+    internal static void initMathYes()
     {
-        ga = YesNoMaybe.Yes;
+        mathYes = YesNoMaybe.Yes;
     }
-    internal static void lr()
+    internal static void initMathNo()
     {
-        fy = YesNoMaybe.No;
+        mathNo = YesNoMaybe.No;
     }
-    internal static void ls()
+    internal static void initMathMaybe()
     {
-        fw = YesNoMaybe.Maybe;
+        mathMaybe = YesNoMaybe.Maybe;
     }
-    internal static void lt()
+    internal static void initMathNoAccess()
     {
-        fu = AccessType.NoAccess;
+        mathNoAccess = AccessType.NoAccess;
     }
-    internal static void lu()
+    internal static void initMathRead()
     {
-        fs = AccessType.Read;
+        mathRead = AccessType.Read;
     }
-    internal static void lv()
+    internal static void initMathWrite()
     {
-        fq = AccessType.Write;
+        mathWrite = AccessType.Write;
     }
-    internal static void lw()
+    internal static void initMathReadWrite()
     {
-        fo = AccessType.ReadWrite;
+        mathReadWrite = AccessType.ReadWrite;
     }
-    internal static void lx()
+    internal static void initMathInfinity()
     {
-        fm = double.PositiveInfinity;
+        mathInfinity = double.PositiveInfinity;
     }
-    internal static void ly()
+    internal static void initMathInfinityCopy()
     {
-        fk = fm;
+        mathInfinityCopy = mathInfinity;
     }
-    internal static void lz()
+    internal static void initSignalYes()
     {
-        hh = YesNoMaybe.Yes;
+        signalYes = YesNoMaybe.Yes;
     }
-    internal static void ma()
+    internal static void initSignalNo()
     {
-        hf = YesNoMaybe.No;
+        signalNo = YesNoMaybe.No;
     }
-    internal static void mb()
+    internal static void initSignalMaybe()
     {
-        hd = YesNoMaybe.Maybe;
+        signalMaybe = YesNoMaybe.Maybe;
     }
-    internal static void mc()
+    internal static void initSignalNoAccess()
     {
-        hb = AccessType.NoAccess;
+        signalNoAccess = AccessType.NoAccess;
     }
-    internal static void md()
+    internal static void initSignalRead()
     {
-        gz = AccessType.Read;
+        signalRead = AccessType.Read;
     }
-    internal static void me()
+    internal static void initSignalWrite()
     {
-        gx = AccessType.Write;
+        signalWrite = AccessType.Write;
     }
-    internal static void mf()
+    internal static void initSignalReadWrite()
     {
-        gv = AccessType.ReadWrite;
+        signalReadWrite = AccessType.ReadWrite;
     }
-    internal static void mg()
+    internal static void initSignalInfinity()
     {
-        gt = double.PositiveInfinity;
+        signalInfinity = double.PositiveInfinity;
     }
-    internal static void mh()
+    internal static void initSignalInfinityCopy()
     {
-        gr = gt;
+        signalInfinityCopy = signalInfinity;
     }
     /// <summary>
     /// Gaussian smoothing of Y in place over N samples with window M and width Sigma; X is not
