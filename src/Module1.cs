@@ -426,7 +426,7 @@ internal partial class Module1
     }
     internal static unsafe void activateActivationContext(ActivationContext *context)
     {
-        uint handle = ((uint)(*((int*)context)));
+        uint handle = (uint)(*((int*)context));
         if (handle != uint.MaxValue) {
             ActivateActCtx((void*)handle , ((uint*)((byte*)context + 4)));
         }
@@ -436,11 +436,10 @@ internal partial class Module1
         // Deactivation only happens for a created context with a non-zero cookie. The cookie is
         // cleared first so that a repeat call does nothing.
         if (*((int*)context) != (-1)) {
-            uint cookie = ((uint)(*((int*)((byte*)context + 4))));
+            uint cookie = (uint)(*((int*)((byte*)context + 4)));
             if (cookie != 0) {
-                uint activeCookie = cookie;
                 *((int*)((byte*)context + 4)) = 0;
-                if (DeactivateActCtx(0u , activeCookie) == 0) {
+                if (DeactivateActCtx(0u , cookie) == 0) {
                     StringHandle* message = (StringHandle*)((byte*)context + 8);
                     setStringHandle(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
                     ThrowModuleLoadException(getStringHandle(message));
@@ -461,7 +460,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void registerModuleUnload(LanguageSupport *support)
     {
-        setStringHandle((StringHandle*)(support) , "The C++ module failed to load during registration for the unload events.\n");
+        setStringHandle((StringHandle*)support , "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(onDomainUnload));
     }
     internal static void runAppExitCallback()
@@ -497,26 +496,26 @@ internal partial class Module1
     internal static unsafe void initializeModule(LanguageSupport *support)
     {
         try {
-            setStringHandle((StringHandle*)(support) , "The C++ module failed to load.\n");
+            setStringHandle((StringHandle*)support , "The C++ module failed to load.\n");
             initializeModuleExit(support);
         }
         catch (System.Exception exception) {
             cleanupFailedLoad(support , exception);
-            ThrowModuleLoadException(getStringHandle((StringHandle*)(support)) , exception);
+            ThrowModuleLoadException(getStringHandle((StringHandle*)support) , exception);
         }
         catch {
             cleanupFailedLoad(support , null);
-            ThrowModuleLoadException(getStringHandle((StringHandle*)(support)) , (System.Exception)null);
+            ThrowModuleLoadException(getStringHandle((StringHandle*)support) , null);
         }
     }
     internal static unsafe LanguageSupport * initLanguageSupport(LanguageSupport *support)
     {
-        allocStringHandle((StringHandle*)(support));
+        allocStringHandle((StringHandle*)support);
         return support;
     }
     internal static unsafe void releaseLanguageSupport(LanguageSupport *support)
     {
-        freeStringHandle((StringHandle*)(support));
+        freeStringHandle((StringHandle*)support);
     }
     /// <summary>
     /// Allocates a GC handle with no target. setStringHandle later points it at a message, and
@@ -525,7 +524,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe StringHandle * allocStringHandle(StringHandle *slot)
     {
-        System.IntPtr handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
+        System.IntPtr handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *((int*)slot) = handle.ToInt32();
         return slot;
     }
@@ -533,7 +532,7 @@ internal partial class Module1
     internal static unsafe void freeStringHandle(StringHandle*slot)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        GCHandle handle = (GCHandle)pointer;
         handle.Free();
         *((int*)slot) = 0;
     }
@@ -541,15 +540,15 @@ internal partial class Module1
     internal static unsafe StringHandle * setStringHandle(StringHandle*slot,string text)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        GCHandle handle = (GCHandle)pointer;
         handle.Target = text;
         return slot;
     }
     internal static unsafe string getStringHandle(StringHandle*slot)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
-        return ((string)handle.Target);
+        GCHandle handle = (GCHandle)pointer;
+        return (string)handle.Target;
     }
     internal static void initExitYes()
     {
@@ -580,18 +579,16 @@ internal partial class Module1
         exitReadWrite = AccessType.ReadWrite;
     }
     internal static unsafe int _atexit_m(delegate*<void> _Function) {
-        int result = _atexit_m_appdomain(_Function);
-        return result;
+        return _atexit_m_appdomain(_Function);
     }
     internal static unsafe int atexit(delegate*<void> _Function) {
-        int result = _atexit_m_appdomain(_Function);
-        return result;
+        return _atexit_m_appdomain(_Function);
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe System.ValueType exitLockGCHandle() {
         if (exitLockHandle != null) {
             System.IntPtr pointer = new System.IntPtr(exitLockHandle);
-            return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+            return GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
@@ -601,7 +598,7 @@ internal partial class Module1
         setExitLock(value);
     }
     [System.Diagnostics.DebuggerStepThrough]
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool hasExitLock() {
         return getExitLock() != null;
     }
@@ -634,7 +631,7 @@ internal partial class Module1
         System.Threading.Monitor.Exit(getExitLock());
     }
     [System.Diagnostics.DebuggerStepThrough]
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool tryEnterExitLock() {
         bool entered = false;
         if (hasExitLock()) {
@@ -644,7 +641,7 @@ internal partial class Module1
         return entered;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool tryLeaveExitLock() {
         bool exited = false;
         if (hasExitLock()) {
@@ -654,7 +651,7 @@ internal partial class Module1
         return exited;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool acquireExitLock() {
         addExitLockReference();
         return hasExitLock();
@@ -671,7 +668,7 @@ internal partial class Module1
         if (acquireExitLock()) {
             // 128 bytes hold 32 four-byte entries, matching __exit_list_size_app_domain. The table
             // starts empty, with begin equal to end.
-            System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
+            System.IntPtr block = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32u;
@@ -709,7 +706,7 @@ internal partial class Module1
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle thisModuleHandle() {
-        return (typeof(ThisModule).Module.ModuleHandle);
+        return typeof(ThisModule).Module.ModuleHandle;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe delegate*<void*> resolveMethodToken(delegate*<void*> methodToken) {
@@ -834,11 +831,11 @@ internal partial class Module1
     internal static unsafe sbyte* typeInfoName(type_info*typeInfo,__type_info_node*__ptype_info_node) {
         return buildTypeInfoName(typeInfo , __ptype_info_node);
     }
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool typeInfoEquals(type_info*typeInfo,type_info*rhs) {
         return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) == 0;
     }
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool typeInfoDiffers(type_info*typeInfo,type_info*rhs) {
         return strcmp((sbyte*)((byte*)rhs + 9) , (sbyte*)((byte*)typeInfo + 9)) != 0;
     }
@@ -852,7 +849,7 @@ internal partial class Module1
     internal static unsafe sbyte* buildTypeInfoName(type_info*typeInfo,__type_info_node*__ptype_info_node) {
         // The undecorated name is built once and cached at +4. Trailing spaces are trimmed first.
         if (*((int*)((byte*)typeInfo + 4)) == 0) {
-            void* undecorated = __unDNameHelper((sbyte*)null , (sbyte*)((byte*)typeInfo + 9) , 0 , (ushort)0);
+            void* undecorated = __unDNameHelper(null , (sbyte*)((byte*)typeInfo + 9) , 0 , 0);
             if (undecorated == null) {
                 return null;
             }
@@ -860,7 +857,7 @@ internal partial class Module1
             bool found = false;
             while (lastChar > 0 && !found) {
                 lastChar = lastChar - 1;
-                if (*((sbyte*)undecorated + lastChar) != 32) {
+                if (*((sbyte*)undecorated + lastChar) != ' ') {
                     found = true;
                 }
                 else {
@@ -889,14 +886,14 @@ internal partial class Module1
                         *((int*)((byte*)typeInfo + 4)) = (int)name;
                         if (name != null) {
                             if (strcpy_s((sbyte*)name , lastChar + 2u , (sbyte*)undecorated) != 0) {
-                                _invoke_watson((char*)null , (char*)null , (char*)null , 0u , 0u);
+                                _invoke_watson(null , null , null , 0u , 0u);
                             }
                             *((int*)node) = *((int*)((byte*)typeInfo + 4));
                             *((int*)((byte*)node + 4)) = *((int*)((byte*)__ptype_info_node + 4));
                             *((int*)((byte*)__ptype_info_node + 4)) = (int)node;
                         }
                         else {
-                            free((void*)node);
+                            free(node);
                         }
                     }
                 }
@@ -928,7 +925,7 @@ internal partial class Module1
             while (node != null) {
                 __type_info_node* next = (__type_info_node*)(*((int*)((byte*)node + 4)));
                 free((void*)(*((int*)node)));
-                free((void*)node);
+                free(node);
                 node = next;
             }
         }finally{
@@ -1051,13 +1048,11 @@ internal partial class Module1
         int i;
         int j;
         int left;
-        int n;
         int size;
-        n = N;
         // Caps N so that N*8 bytes fits in an int. Beyond that the size becomes -1, which as uint
         // asks new for about 4 GB.
-        if ((uint)n <= 536870911u) {
-            size = n * 8;
+        if ((uint)N <= 536870911u) {
+            size = N * 8;
         }
         else {
             size = -1;
@@ -1070,9 +1065,8 @@ internal partial class Module1
         if (p < (M / 2)) {
             p = p + 1;
         }
-        n = M;
-        if ((uint)n <= 536870911u) {
-            size = n * 8;
+        if ((uint)M <= 536870911u) {
+            size = M * 8;
         }
         else {
             size = -1;
@@ -1146,11 +1140,9 @@ internal partial class Module1
         int i;
         int j;
         int left;
-        int n;
         int size;
-        n = N;
-        if ((uint)n <= 536870911u) {
-            size = n * 8;
+        if ((uint)N <= 536870911u) {
+            size = N * 8;
         }
         else {
             size = -1;
@@ -1163,9 +1155,8 @@ internal partial class Module1
         if (p < (M / 2)) {
             p = p + 1;
         }
-        n = M;
-        if ((uint)n <= 536870911u) {
-            size = n * 8;
+        if ((uint)M <= 536870911u) {
+            size = M * 8;
         }
         else {
             size = -1;
@@ -1208,11 +1199,9 @@ internal partial class Module1
         int i;
         int j2;
         int left;
-        int n;
         int size;
-        n = N;
-        if ((uint)n <= 536870911u) {
-            size = n * 8;
+        if ((uint)N <= 536870911u) {
+            size = N * 8;
         }
         else {
             size = -1;
@@ -1260,11 +1249,9 @@ internal partial class Module1
         int i;
         int left;
         int right;
-        int n;
         int size;
-        n = N;
-        if ((uint)n <= 536870911u) {
-            size = n * 8;
+        if ((uint)N <= 536870911u) {
+            size = N * 8;
         }
         else {
             size = -1;
