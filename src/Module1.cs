@@ -428,21 +428,21 @@ internal partial class Module1
     {
         uint handle = (uint)(*((int*)context));
         if (handle != uint.MaxValue) {
-            ActivateActCtx((void*)handle , ((uint*)((byte*)context + 4)));
+            ActivateActCtx((void*)handle , (uint*)((byte*)context + 4));
         }
     }
     internal static unsafe void deactivateActivationContext(ActivationContext *context)
     {
         // Deactivation only happens for a created context with a non-zero cookie. The cookie is
         // cleared first so that a repeat call does nothing.
-        if (*((int*)context) != (-1)) {
+        if (*((int*)context) != -1) {
             uint cookie = (uint)(*((int*)((byte*)context + 4)));
             if (cookie != 0) {
                 *((int*)((byte*)context + 4)) = 0;
                 if (DeactivateActCtx(0u , cookie) == 0) {
                     StringHandle* message = (StringHandle*)((byte*)context + 8);
-                    setStringHandle(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
-                    ThrowModuleLoadException(getStringHandle(message));
+                    setStringHandleText(message , "The C++ module failed to Deactivate WinSXS Activation Context.\n");
+                    ThrowModuleLoadException(getStringHandleText(message));
                 }
             }
         }
@@ -451,7 +451,7 @@ internal partial class Module1
     {
         // Deactivates before releasing and then resets the handle to -1, so a second call is a
         // no-op.
-        if (*((int*)context) != (-1)) {
+        if (*((int*)context) != -1) {
             deactivateActivationContext(context);
             ReleaseActCtx((void*)(*((int*)context)));
             *((int*)context) = -1;
@@ -460,7 +460,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void registerModuleUnload(LanguageSupport *support)
     {
-        setStringHandle((StringHandle*)support , "The C++ module failed to load during registration for the unload events.\n");
+        setStringHandleText((StringHandle*)support , "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(onDomainUnload));
     }
     internal static void runAppExitCallback()
@@ -496,16 +496,16 @@ internal partial class Module1
     internal static unsafe void initializeModule(LanguageSupport *support)
     {
         try {
-            setStringHandle((StringHandle*)support , "The C++ module failed to load.\n");
+            setStringHandleText((StringHandle*)support , "The C++ module failed to load.\n");
             initializeModuleExit(support);
         }
         catch (System.Exception exception) {
             cleanupFailedLoad(support , exception);
-            ThrowModuleLoadException(getStringHandle((StringHandle*)support) , exception);
+            ThrowModuleLoadException(getStringHandleText((StringHandle*)support) , exception);
         }
         catch {
             cleanupFailedLoad(support , null);
-            ThrowModuleLoadException(getStringHandle((StringHandle*)support) , null);
+            ThrowModuleLoadException(getStringHandleText((StringHandle*)support) , null);
         }
     }
     internal static unsafe LanguageSupport * initLanguageSupport(LanguageSupport *support)
@@ -518,7 +518,7 @@ internal partial class Module1
         freeStringHandle((StringHandle*)support);
     }
     /// <summary>
-    /// Allocates a GC handle with no target. setStringHandle later points it at a message, and
+    /// Allocates a GC handle with no target. setStringHandleText later points it at a message, and
     /// freeStringHandle frees it.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
@@ -537,14 +537,14 @@ internal partial class Module1
         *((int*)slot) = 0;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe StringHandle * setStringHandle(StringHandle*slot,string text)
+    internal static unsafe StringHandle * setStringHandleText(StringHandle*slot,string text)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)pointer;
         handle.Target = text;
         return slot;
     }
-    internal static unsafe string getStringHandle(StringHandle*slot)
+    internal static unsafe string getStringHandleText(StringHandle*slot)
     {
         System.IntPtr pointer = new System.IntPtr(*((int*)slot));
         GCHandle handle = (GCHandle)pointer;
