@@ -471,8 +471,8 @@ internal partial class Module1
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
     internal static void onDomainUnload(object source,System.EventArgs arguments)
     {
-        // The Interlocked exchange on exitCallbacksRun lets only the first unload event run the exit
-        // callbacks, even if several events fire.
+        // The Interlocked exchange on exitCallbacksRun lets only the first unload event run the
+        // exit callbacks, even if several events fire.
         if (exitTableReady != 0 && System.Threading.Interlocked.Exchange(ref exitCallbacksRun , 1) == 0) {
             _app_exit_callback();
         }
